@@ -63,6 +63,12 @@ public class MTSReadXML : MTSMoreGames
 	public static string ADD4URL;
 	public static string ADD4textureURL;
 	
+	void Start()
+	{
+		GetAdDetails();
+		StartCoroutine(LoadXMLData());
+	}
+	
 	/// <summary>
 	/// Load XML Data
 	/// </summary> 

@@ -49,13 +49,15 @@ public class level5script : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Tests that all six flows are empty; the branch does nothing as it stands.
+	/// Once all six flows are empty the level is won.
 	/// </summary>
 	public void way20reaches ()
 	{
 		if (flow1.transform.childCount <= 0 && flow2.transform.childCount <= 0 && flow3.transform.childCount <= 0 && flow4.transform.childCount <= 0 && flow5.transform.childCount <= 0 && flow6.transform.childCount <= 0) 
 		{
-			
+			PlayerPrefs.SetString ("winorloose", "win");
+			PlayerPrefs.SetInt ("levelcount", PlayerPrefs.GetInt ("levelcount") + 1);
+			Application.LoadLevel ("gameendscene");
 		}
 	}
 }

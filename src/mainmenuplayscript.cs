@@ -373,7 +373,7 @@ public class mainmenuplayscript : MonoBehaviour {
 
 			}
 			so.GetComponent<Animator>().enabled=true;
-			for(int i=0;i< menu.transform.childCount;i++)
+			for(int i=0;i< coins.transform.childCount;i++)
 			{
 				if(coins.transform.GetChild(i).GetComponentInChildren<Animator>()!=null)
 				{
@@ -393,7 +393,7 @@ public class mainmenuplayscript : MonoBehaviour {
 				}
 			}
 			so.GetComponent<Animator>().enabled=false;
-			for(int i=0;i< menu.transform.childCount;i++)
+			for(int i=0;i< coins.transform.childCount;i++)
 			{
 				if(coins.transform.GetChild(i).GetComponentInChildren<Animator>()!=null)
 				{

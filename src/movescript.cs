@@ -241,13 +241,13 @@ else level21script.level21sscript.bossspline21.Pause();
 			
 			
 		{
-			// Contact with a "help" object reloads the "demo1" scene.
+			// Contact with a "help" object reloads the "Demo1" scene.
 			if(col.gameObject.tag=="help")
 			{
 				
 				gameObject.GetComponent<Animator>().Play("shoot");
 				
-				Application.LoadLevel("demo1");
+				Application.LoadLevel("Demo1");
 			}
 			
 			// Checking health > 0 stops a corpse from taking more damage or playing hit reactions
@@ -551,7 +551,7 @@ zombiehealth=zombiehealth-20;
 		{
 			gameObject.GetComponent<Animator>().Play("shoot");
 			
-			Application.LoadLevel("demo1");
+			Application.LoadLevel("Demo1");
 		}
 
 		// When the player is reached, movement stops and the attack begins.

@@ -187,7 +187,6 @@ blobzom.GetComponent<Animation>().PlayQueued("idle");
 	}
 	public void gotogame()
 	{
-	// This loads "Demo1", while movescript loads "demo1".
 	Application.LoadLevel ("Demo1");
 	}
 }
