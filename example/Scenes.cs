@@ -12,7 +12,7 @@ public static class Scenes
 	// Gives each empty GameObject or component field of b an object of its own, named after the field.
 	public static T fill<T>(T b, params Type[] components) where T : MonoBehaviour
 	{
-		foreach (FieldInfo f in b.GetType().GetFields().Where(f => f.GetValue(b) == null))
+		foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(b) == null))
 		{
 			if (f.FieldType == typeof(GameObject)) f.SetValue(b, new GameObject(f.Name, components));
 			else if (typeof(Component).IsAssignableFrom(f.FieldType))

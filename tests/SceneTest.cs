@@ -18,7 +18,8 @@ public abstract class SceneTest
 	protected static void run(float seconds) { Engine.Run(seconds); }
 	protected static void frame() { Engine.Frame(); }
 	protected static levelnoscript level(int n) { levelnoscript l = make<levelnoscript>(); l.levelno = n; return l; }
-	protected static bool playing(Component c, string state) { return c.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(state); }
+	protected static bool playing(GameObject g, string state) { return g.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(state); }
+	protected static bool playing(Component c, string state) { return playing(c.gameObject, state); }
 	protected static void hide(params GameObject[] all) { foreach (GameObject g in all) g.SetActive(false); }
 
 	protected static movescript mover(GameObject g, int health, string tag = "zombie")
@@ -40,11 +41,12 @@ public abstract class SceneTest
 		return m;
 	}
 
-	protected static GameObject hit(Component target)
+	protected static GameObject hit(Component target) { return hit(target.gameObject); }
+	protected static GameObject hit(GameObject target)
 	{
 		GameObject t = obj("tracer");
 		t.tag = "tracer";
-		Engine.Collide(target.gameObject, t, new Vector3(1, 2, 3), Vector3.up);
+		Engine.Collide(target, t, new Vector3(1, 2, 3), Vector3.up);
 		return t;
 	}
 
