@@ -10,13 +10,13 @@ namespace SWS
 		public enum State { Waiting, Moving, Paused, Stopped }
 
 		public float speed = 5f;
-		// Starts along the path on Start, unless the scene leaves it to StartMove.
+		// Starts along the path on Start, unless the scene leaves it to StartMove or paused it first.
 		public bool onStart = true;
 		public State state;
 
 		void Start()
 		{
-			if (onStart) StartMove();
+			if (onStart && state == State.Waiting) StartMove();
 		}
 
 		public void StartMove() { state = State.Moving; }
