@@ -58,13 +58,13 @@ namespace UnityEngine
 			time += dt;
 			frameCount++;
 			List<MonoBehaviour> live = behaviours();
-			foreach (MonoBehaviour b in live.Where(b => !b.awoken).ToList())
+			foreach (MonoBehaviour b in live.Where(b => !b.awoken))
 			{
 				if (!runs(b, false)) continue;
 				b.awoken = true;
 				Send(b, "Awake");
 			}
-			foreach (MonoBehaviour b in live.Where(b => !b.started).ToList())
+			foreach (MonoBehaviour b in live.Where(b => !b.started))
 			{
 				if (!runs(b, true)) continue;
 				b.started = true;
