@@ -9,7 +9,7 @@ static class Program
 {
 	static void Main()
 	{
-		Engine.Reset(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "zombieshooter", "playerprefs.txt"));
+		Engine.Reset(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "zombieshooter", "playerprefs.txt"));
 		Scenes.first();
 		while (Engine.levels.Count == 0) Engine.Frame();
 		Console.WriteLine("scene " + Engine.levels[0]);

@@ -62,39 +62,37 @@ public class DriverTests : SceneTest
 		won();
 	}
 
-	[Fact]
-	public void level4_throws_heads_at_the_player()
+	// Each hit on a zombie brings a throw 1.3 s later, and it lands 0.41 s after that: 5 HP on
+	// level 4, 1 on level 24.
+	[Theory]
+	[InlineData(4, 5)]
+	[InlineData(24, 1)]
+	public void level4_throws_heads_at_the_player(int levelno, int damage)
 	{
-		level(4);
+		level(levelno);
 		level4script l = make<level4script>();
 		wave(l.flow, 1);
 		l.mpl.damagesprite = obj("damage", typeof(Animator));
 		frame();
 		Assert.False(l.head.activeSelf);
-		l.throwns();
-		l.throwns();
-		Assert.True(l.head.activeSelf && playing(l.head, "headthrowanim"));
-		run(0.36f);
-		Assert.Equal(100, l.pl.CurrentHP);
-		run(0.1f);
-		Assert.Equal(95, l.pl.CurrentHP);
-		Assert.True(playing(l.mpl.damagesprite, "damageanim"));
-		Assert.False(l.head.activeSelf);
+		for (int i = 1; i <= 2; i++)
+		{
+			hit(zombie());
+			run(1.26f);
+			Assert.False(l.head.activeSelf);
+			run(0.1f);
+			Assert.True(l.head.activeSelf && playing(l.head, "headthrowanim"));
+			// A throw already playing is not thrown again.
+			l.throwns();
+			run(0.3f);
+			Assert.Equal(100 - (i - 1) * damage, l.pl.CurrentHP);
+			run(0.1f);
+			Assert.Equal(100 - i * damage, l.pl.CurrentHP);
+			Assert.True(playing(l.mpl.damagesprite, "damageanim"));
+			Assert.False(l.head.activeSelf);
+		}
 		run(1f);
-		Assert.Equal(95, l.pl.CurrentHP);
-
-		// A hit on a zombie brings the throw 1.3 s later; level 24's throws take 1 HP.
-		l.head.GetComponent<Animator>().Play("idle");
-		levelnoscript.levelnosscript.levelno = 24;
-		movescript z = zombie();
-		run(0.1f);
-		hit(z);
-		run(1.26f);
-		Assert.False(l.head.activeSelf);
-		run(0.1f);
-		Assert.True(l.head.activeSelf);
-		run(0.5f);
-		Assert.Equal(94, l.pl.CurrentHP);
+		Assert.Equal(100 - 2 * damage, l.pl.CurrentHP);
 		clear(l.flow);
 		won();
 	}

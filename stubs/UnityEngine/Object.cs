@@ -87,7 +87,13 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public void SetActive(bool value) { active = value; }
+		// Deactivating an object sends its Animators, and those of its active children, back to
+		// their default state, as in Unity 5.
+		public void SetActive(bool value)
+		{
+			active = value;
+			if (!value) foreach (Animator a in GetComponentsInChildren<Animator>()) a.Play("");
+		}
 
 		internal Component attach(Component c)
 		{
