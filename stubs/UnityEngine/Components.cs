@@ -11,7 +11,7 @@ namespace UnityEngine
 		public bool IsName(string name) { return state == name; }
 	}
 
-	// The current state is the one last played.
+	// The current state is the one last played, until its object is deactivated (GameObject.SetActive).
 	public class Animator : Behaviour
 	{
 		public bool applyRootMotion;
