@@ -86,27 +86,14 @@ public class MTSReadXML : MTSMoreGames
 			
 			yield return www;
 			
-			if(www.error==null)
-			{
-				xmlDoc = new System.Xml.XmlDocument();
-				// With no resolver, the downloaded text cannot make the parser fetch external DTDs
-				// or entities.
-				xmlDoc.XmlResolver = null;
-				xmlDoc.LoadXml(www.text); //load the file.
-			}
-			else
+			// A page that is not XML, such as a captive portal's, counts as a failed download.
+			if(www.error!=null || !readXml(www.text))
 			{
 				www = new WWW(AdIDs.Backup_XML_Url);
 				
 				yield return www;
 				
-				if(www.error==null)
-				{
-					xmlDoc = new System.Xml.XmlDocument();
-					xmlDoc.XmlResolver = null;
-					xmlDoc.LoadXml(www.text); //load the file.
-				}
-				else
+				if(www.error!=null || !readXml(www.text))
 				{
 					LoadLocalXML();
 				}
@@ -116,9 +103,34 @@ public class MTSReadXML : MTSMoreGames
 		{
 			LoadLocalXML();
 		}
+		// A bundled file that is missing or broken leaves xmlDoc empty, and the next scene loads
+		// with the defaults.
+		if(xmlDoc.DocumentElement==null)
+		{
+			StartCoroutine(LoadNextLevel(AdIDs.NextLevelLoadTime));
+			yield break;
+		}
 		// This runs whichever source filled xmlDoc, so all three sources must share the same
 		// gameconfigs layout.
 		readDataToVariables();
+	}
+	
+	/// <summary>
+	/// Loads downloaded text into xmlDoc; false when the text is not XML.
+	/// </summary>
+	private bool readXml(string text)
+	{
+		xmlDoc = new System.Xml.XmlDocument();
+		// With no resolver, the downloaded text cannot make the parser fetch external DTDs
+		// or entities.
+		xmlDoc.XmlResolver = null;
+		try{
+			xmlDoc.LoadXml(text); //load the file.
+			return true;
+		}
+		catch(XmlException){
+			return false;
+		}
 	}
 	private bool isMenuAdShown;
 	
@@ -169,12 +181,12 @@ public class MTSReadXML : MTSMoreGames
 			ExitPageURL =xmlDoc.SelectNodes("gameconfigs/mg2")[0].Attributes.GetNamedItem("exitlinkto").Value;
 		}
 		
-		// AdDelay is optional. Its "seconds" value must parse as a float in the device's number
-		// format.
+		// AdDelay is optional. Its "seconds" value is written with a dot, whatever the device's
+		// number format.
 		if(xmlDoc.SelectNodes("gameconfigs/AdDelay").Count>0)
 		{
 			string time =xmlDoc.SelectNodes("gameconfigs/AdDelay")[0].Attributes.GetNamedItem("seconds").Value;
-			AdIDs.AdDelayTime = float.Parse(time);
+			AdIDs.AdDelayTime = float.Parse(time, System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		ReadPopupData();
@@ -358,8 +370,8 @@ public class MTSReadXML : MTSMoreGames
 		// frame.
 		yield return new WaitForSeconds(waitTime);
 		
-		// This always loads the scene named "MainMenu", which must be in the build settings.
-		Application.LoadLevel("MainMenu");
+		// The scene named by NextLevel in the ad settings, which must be in the build settings.
+		Application.LoadLevel(AdIDs.NextLevel);
 		
 		
 	}
@@ -376,10 +388,10 @@ public class MTSReadXML : MTSMoreGames
 		ADD2textureURL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("img3").Value;
 		
 		ADD3URL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("linkto2").Value;
-		ADD3textureURL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("img3").Value;
+		ADD3textureURL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("img4").Value;
 		
 		ADD4URL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("linkto3").Value;
-		ADD4textureURL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("img4").Value;
+		ADD4textureURL =xmlDoc.SelectNodes("gameconfigs/mpad")[0].Attributes.GetNamedItem("img5").Value;
 		
 		// This keeps the ad from being downloaded and shown twice within this component's
 		// lifetime.
@@ -499,9 +511,8 @@ public class MTSReadXML : MTSMoreGames
 	/// </summary>
 	private void LoadLocalXML()
 	{
-		// The bundled file must exist and parse. If it does not, the exception is caught, xmlDoc
-		// stays an empty document, and every node lookup in readDataToVariables fails on its [0]
-		// index.
+		// The bundled file must exist and parse. If it does not, the exception is caught and xmlDoc
+		// stays an empty document, which LoadXMLData passes over.
 		try{
 			xmlDoc = new System.Xml.XmlDocument();
 			if(AdIDs.Resources_XML_FileName.EndsWith(".xml"))

@@ -50,12 +50,14 @@ public class headshotscript : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter (Collision col) {
-		if(col.gameObject.tag=="tracer"){
+		// donehere holds from the first headshot until the zombie is removed, so a second tracer
+		// in that time counts nothing again.
+		if(col.gameObject.tag=="tracer" && donehere==false){
 			donehere=true;
 			// A single tracer takes 100 health off, enough for the level scripts that check health
 			// <= 0.
 			itszombie.GetComponent<movescript>().zombiehealth-=100;
-			headshotsoundobject.GetComponent<AudioSource>().Play();
+			if(headshotsoundobject!=null) headshotsoundobject.GetComponent<AudioSource>().Play();
 			itszombie.GetComponent<Animator>().Play("headshot");
 			// Pauses the level 14 player path while the zombie dies, when that level is loaded.
 			if(level14script.level14sscript!=null){

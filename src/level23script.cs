@@ -10,6 +10,8 @@ public class level23script : MonoBehaviour {
 	public GameObject flow;
 	public GameObject flow2;
 	public GameObject yangzom;
+	// yangdead keeps the win from being queued again on later frames.
+	private bool yangdead;
 	// Use this for initialization
 	void Start () {
 		pla23spline.GetComponentInParent<MouseController>().enabled=true;
@@ -49,9 +51,12 @@ public class level23script : MonoBehaviour {
 			}
 		}
 
-		// Once yang dies this keeps queuing blasting23 every frame until the scene loads.
+		// Once yang dies the win follows a second later.
 		if(yangzom.GetComponent<movescript>().zombiehealth<=0){
-			Invoke ("blasting23", 1f);
+			if(yangdead==false){
+				Invoke ("blasting23", 1f);
+				yangdead=true;
+			}
 		}
 	}
 	/// <summary>

@@ -170,6 +170,8 @@ public class mainmenuplayscript : MonoBehaviour {
 			startcut.SetActive(true);
 			menuui.SetActive(false);
 			PlayerPrefs.SetFloat("sensitivity",2f);
+			// The slider step that maps to sensitivity 2.
+			PlayerPrefs.SetFloat("sensitivityvalue",0.25f);
 			PlayerPrefs.SetInt("gamesilvercash",10);
 			PlayerPrefs.SetInt("gamegemcash",10);
 			PlayerPrefs.SetInt("gamegoldcash",1000);
@@ -781,9 +783,9 @@ public class mainmenuplayscript : MonoBehaviour {
 	public void mainplaybtn()
 	{
 		PlayerPrefs.SetInt("playanim",1);
-		// weaponno is the zero-based index of the selected weapon. In this ownership case it is
-		// reset to 0, the first weapon.
-		if(PlayerPrefs.GetInt("weapontwo")==0 && PlayerPrefs.GetInt("weaponthree")==0 && PlayerPrefs.GetInt("weaponfour")==0 && PlayerPrefs.GetInt("weaponfive")==1)
+		// weaponno is the zero-based index of the selected weapon. With only the first weapon
+		// owned it is reset to 0, the first weapon.
+		if(PlayerPrefs.GetInt("weapontwo")==0 && PlayerPrefs.GetInt("weaponthree")==0 && PlayerPrefs.GetInt("weaponfour")==0 && PlayerPrefs.GetInt("weaponfive")==0)
 		{
 			PlayerPrefs.SetInt("weaponno",0);
 
@@ -792,14 +794,7 @@ public class mainmenuplayscript : MonoBehaviour {
 		weaponshowlist[0].SetActive(true);
 		if(PlayerPrefs.GetInt("weapontwo")==1)
 		{
-			if(weapon2.GetComponentInChildren<UISprite>().enabled==false)
-			{
-				weapon2.GetComponent<UISprite>().enabled=true;
-			}
-			else
-			{
-				weapon2.GetComponent<UISprite>().enabled=false;
-			}
+			weapon2.GetComponent<UISprite>().enabled=true;
 		}
 		else
 		{
@@ -950,6 +945,8 @@ public class mainmenuplayscript : MonoBehaviour {
 	public void Claim_Amount()
 	{
 		PlayerPrefs.SetInt("gamegoldcash",PlayerPrefs.GetInt("gamegoldcash")+dailycash);
+		// The reward is paid once.
+		dailycash=0;
 		goldcoin.text=PlayerPrefs.GetInt("gamegoldcash").ToString();
 		PlayerPrefs.SetInt("menunum",1);
 	}

@@ -132,8 +132,8 @@ else level21script.level21sscript.bossspline21.Pause();
 	}
 	public void notcome()
 	{
-	// A zombie only starts its attack while donehere is false.
-	if (!(headshotsscript.donehere))
+	// A zombie only starts its attack while donehere is false or it has no head script.
+	if (headshotsscript==null || !(headshotsscript.donehere))
 		{
 			shooting=true;
 			gameObject.GetComponent<Animator>().Play("shoot");
@@ -286,7 +286,7 @@ else level21script.level21sscript.bossspline21.Pause();
 zombiehealth=zombiehealth-20;
 			#region headshot&&naormalshot
 				/////////while in headshots or no headshots
-				if ((headshotsscript.donehere==false))
+				if ((headshotsscript==null || headshotsscript.donehere==false))
 			{
 					
 					if(levelmgr.levelsmgr==null)
@@ -315,7 +315,7 @@ zombiehealth=zombiehealth-20;
 							// Spline speed after a hit depends on the level: 3 on levels 1–4, 9,
 							// 20 and 25; 5 on the rest of this set; 1 on level 5. Other levels
 							// switch from the spline to the NavMeshAgent.
-							if(( (levelnoscript.levelnosscript.levelno>8 && levelnoscript.levelnosscript.levelno<16) || (levelnoscript.levelnosscript.levelno>0 && levelnoscript.levelnosscript.levelno <6)) ||
+							if(( (levelnoscript.levelnosscript.levelno>8 && levelnoscript.levelnosscript.levelno<16) || (levelnoscript.levelnosscript.levelno>0 && levelnoscript.levelnosscript.levelno <5)) ||
 							   levelnoscript.levelnosscript.levelno==19 ||  levelnoscript.levelnosscript.levelno==20 ||
 							   levelnoscript.levelnosscript.levelno==22 || levelnoscript.levelnosscript.levelno==23 || levelnoscript.levelnosscript.levelno==25)
 					{
@@ -535,7 +535,7 @@ zombiehealth=zombiehealth-20;
 		
 		
 		// A "lookandrun" trigger makes the zombie sprint toward its goal.
-		if(coll.gameObject.tag=="lookandrun" && headshotsscript.donehere==false)
+		if(coll.gameObject.tag=="lookandrun" && (headshotsscript==null || headshotsscript.donehere==false))
 		{
 			
 			gameObject.GetComponent<Animator>().Play("run");
@@ -618,7 +618,7 @@ zombiehealth=zombiehealth-20;
 				gameObject.GetComponent<Animator>().Play("shoot");
 			}
 			
-			else if((headshotsscript.donehere==false) && rip==false)
+			else if((headshotsscript==null || headshotsscript.donehere==false) && rip==false)
 			{
 				shooting=true;
 				gameObject.GetComponent<Animator>().Play("shoot");
@@ -692,8 +692,9 @@ public void	hahhahaha()
 				
 			}
 
-			agent.enabled=true;
-			agent.Resume();
+			// A dead zombie's agent stays off, so the corpse does not move.
+			if(!rip)agent.enabled=true;
+			if(!rip)agent.Resume();
 			if(!rip)gameObject.GetComponent<Animator>().Play("shamble");
 			
 		}

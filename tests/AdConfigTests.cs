@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -42,13 +43,13 @@ public class AdConfigTests : SceneTest, IDisposable
 	public void Dispose() { server.Close(); }
 
 	// A copy of the shipped settings in a temporary dataPath, pointed at this server.
-	static void settings(string xmlUrl, string backup = "", bool portrait = false)
+	static void settings(string xmlUrl, string backup = "", bool portrait = false, string next = "MainMenu")
 	{
 		string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(Path.Combine(dir, "Resources"));
 		foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"))) File.Copy(f, Path.Combine(dir, "Resources", Path.GetFileName(f)));
 		string editor = Path.Combine(dir, "Resources", "EditorDetails.xml");
-		File.WriteAllText(editor, File.ReadAllText(editor).Replace("<XmlUrl>", "<XmlUrl>" + xmlUrl).Replace("<BackUpXmlUrl>", "<BackUpXmlUrl>" + backup).Replace("False", portrait.ToString()));
+		File.WriteAllText(editor, File.ReadAllText(editor).Replace("<XmlUrl>", "<XmlUrl>" + xmlUrl).Replace("<BackUpXmlUrl>", "<BackUpXmlUrl>" + backup).Replace("False", portrait.ToString()).Replace("MainMenu<", next + "<"));
 		Application.dataPath = dir;
 	}
 
@@ -78,9 +79,15 @@ public class AdConfigTests : SceneTest, IDisposable
 	{
 		files["config"] = served("Served");
 		files["icon"] = "png";
-		settings(url + "config");
+		settings(url + "config", next: "Intro");
+		// On a device whose numbers are written "2,5".
+		CultureInfo was = CultureInfo.CurrentCulture, culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		culture.NumberFormat.NumberDecimalSeparator = ",";
+		culture.NumberFormat.NumberGroupSeparator = ".";
+		CultureInfo.CurrentCulture = culture;
 		MTSReadXML r = Scenes.first();
 		run(0.1f);
+		CultureInfo.CurrentCulture = was;
 		Assert.Equal("Served", r.PublisherName);
 		Assert.Equal("mg2", r.MoreGamesURL);
 		Assert.True(r.NeedMoreGames);
@@ -92,6 +99,8 @@ public class AdConfigTests : SceneTest, IDisposable
 			Assert.NotNull(d.LeftIconTexture);
 			Assert.Null(d.RightIconTexture);
 		}
+		run(2f);
+		Assert.Equal(new[] { "Intro" }, Engine.levels);
 	}
 
 	[Fact]
@@ -103,6 +112,14 @@ public class AdConfigTests : SceneTest, IDisposable
 		run(0.1f);
 		Assert.Equal("Backup", r.PublisherName);
 		Assert.Equal("mg1", r.MoreGamesURL);
+
+		// A page that is not XML, such as a captive portal's, counts as a failure.
+		Engine.Reset();
+		files["portal"] = "<html><body>Sign in";
+		settings(url + "portal", url + "backup");
+		r = Scenes.first();
+		run(0.1f);
+		Assert.Equal("Backup", r.PublisherName);
 
 		Engine.Reset();
 		requests.Clear();

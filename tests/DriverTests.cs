@@ -455,7 +455,8 @@ public class DriverTests : SceneTest
 		l.yangzom.GetComponent<movescript>().zombiehealth = 0;
 		run(0.9f);
 		Assert.Empty(Engine.levels);
-		run(0.3f);
+		// A long frame, as on a hitch.
+		Engine.Frame(0.3f);
 		won();
 	}
 

@@ -105,11 +105,13 @@ public class LevelTests : SceneTest
 	public void a_hit_costs_health_by_level_and_sets_the_run()
 	{
 		// level, damage, spline speed after the hit (0: the agent takes over)
-		foreach (int[] c in new[] { new[] { 1, 20, 3 }, new[] { 10, 20, 5 }, new[] { 19, 20, 7 }, new[] { 6, 20, 0 }, new[] { 26, 50, 0 }, new[] { 4, 50, 3 } })
+		foreach (int[] c in new[] { new[] { 1, 20, 3 }, new[] { 10, 20, 5 }, new[] { 19, 20, 7 }, new[] { 5, 20, 1 }, new[] { 6, 20, 0 }, new[] { 26, 50, 0 }, new[] { 4, 50, 3 } })
 		{
 			Engine.Reset();
 			level(c[0]);
 			movescript m = zombie();
+			// A zombie may have no head to shoot.
+			if (c[0] == 6) m.headshotsscript = null;
 			run(0.1f);
 			GameObject tracer = hit(m);
 			Assert.Equal(100 - c[1], m.zombiehealth);
@@ -213,12 +215,21 @@ public class LevelTests : SceneTest
 			Assert.Equal(n == 2, s.state == SWS.splineMove.State.Moving);
 			Assert.Equal(n == 14, m.agent.enabled);
 		}
+		// A boss has no head script, and attacks all the same.
+		movescript boss = zombie(100, "bosszombie");
+		GameObject you = obj("you");
+		you.tag = "Player";
+		run(0.1f);
+		Engine.Enter(boss.gameObject, you);
+		Assert.True(playing(boss, "shoot") && boss.shooting);
 		GameObject look = obj("look");
 		look.tag = "lookandrun";
 		movescript z = zombie();
 		run(0.1f);
 		Engine.Enter(z.gameObject, look);
 		Assert.True(playing(z, "run") && z.agent.speed == 4.5f);
+		Engine.Enter(boss.gameObject, look);
+		Assert.True(playing(boss, "run"));
 		GameObject help = obj("help");
 		help.tag = "help";
 		Engine.Collide(z.gameObject, help, new Vector3(), Vector3.up);
@@ -266,6 +277,9 @@ public class LevelTests : SceneTest
 		Assert.True(sound.GetComponent<AudioSource>().isPlaying && coin.GetComponent<ParticleSystem>().isPlaying && coin.GetComponent<AudioSource>().isPlaying);
 		Assert.Equal(1, PlayerPrefs.GetInt("headcount"));
 		Assert.True(sprite.GetComponent<UISprite>().enabled);
+		hit(h);
+		Assert.Equal(1, PlayerPrefs.GetInt("headcount"));
+		Assert.Equal(0, m.zombiehealth);
 		run(1.9f);
 		Assert.True(m != null);
 		run(0.1f);
@@ -275,6 +289,20 @@ public class LevelTests : SceneTest
 		zombie();
 		run(0.1f);
 		Assert.False(sound.GetComponent<AudioSource>().enabled);
+
+		// A scene without the headshot sound still bleeds, spends the tracer and removes the zombie.
+		UnityEngine.Object.Destroy(sound);
+		frame();
+		m = zombie();
+		h = m.headshotsscript;
+		h.itszombie = m.gameObject;
+		h.headblood = obj("quietblood");
+		run(0.1f);
+		GameObject tracer = hit(h);
+		frame();
+		Assert.True(tracer == null && GameObject.Find("quietblood(Clone)") != null);
+		run(2f);
+		Assert.True(m == null);
 	}
 
 	[Fact]

@@ -45,6 +45,10 @@ public class MainMenuTests : SceneTest
 		m.Claim_Amount();
 		Assert.Equal("1100", m.goldcoin.text);
 		Assert.Equal(1, menunum);
+		m.dailybtn();
+		frame();
+		m.Claim_Amount();
+		Assert.Equal("1100", m.goldcoin.text);
 
 		m = launch();
 		Assert.False(m.startcut.activeSelf);
@@ -175,6 +179,10 @@ public class MainMenuTests : SceneTest
 			Assert.Equal(i - 1, PlayerPrefs.GetInt("weaponno"));
 			Assert.Equal(new[] { m.weaponshowlist[i - 1] }, m.weaponshowlist.Where(w => w.activeSelf));
 		}
+		PlayerPrefs.SetInt("weapontwo", 1);
+		m.mainplaybtn();
+		m.mainplaybtn();
+		Assert.True(m.weapon2.GetComponent<UISprite>().enabled);
 	}
 
 	[Fact]
